@@ -111,6 +111,32 @@ namespace Bc_Simulace
             return obsah;
         }
         /// <summary>
+        /// Nacte seznam ze souboru seznamZavodniku.xml, ktery zapisuje ulozSeznamZavodnikuDoSouboruXML.
+        /// Pouziva se pri otevreni okna s atributy.
+        /// </summary>
+        public void nactiSeznamZavodnikuZeSouboruXML()
+        {
+            XmlDocument dokument = new XmlDocument();
+            dokument.Load("seznamZavodniku.xml");
+            vycistiSeznam();
+            foreach (XmlNode uzel in dokument.SelectNodes("/seznamZavodniku/zavodnik"))
+            {
+                Zavodnik zavodnik = new Zavodnik();
+                zavodnik.cislo = int.Parse(uzel["cislo"].InnerText);
+                zavodnik.narodnost = uzel["narodnost"].InnerText;
+                zavodnik.jmeno = uzel["jmeno"].InnerText;
+                zavodnik.prijmeni = uzel["prijmeni"].InnerText;
+                zavodnik.rychlost = int.Parse(uzel["rychlost"].InnerText);
+                zavodnik.vydrz = int.Parse(uzel["vydrz"].InnerText);
+                zavodnik.behDoKopce = int.Parse(uzel["behDoKopce"].InnerText);
+                zavodnik.behZKopce = int.Parse(uzel["behZKopce"].InnerText);
+                zavodnik.forma = int.Parse(uzel["forma"].InnerText);
+                zavodnik.strelbaVleze = int.Parse(uzel["strelbaVleze"].InnerText);
+                zavodnik.strelbaVeStoje = int.Parse(uzel["strelbaVeStoje"].InnerText);
+                vlozZavodnikaNaKonec(zavodnik);
+            }
+        }
+        /// <summary>
         /// Metoda, ktera ulozi upraveny soubor do souboru a pri vypinani programu se neztraci seznam na typy postav.
         ///Pouziva se pri potvrzeni uzivatelem v okne s nazvem "Role"
         /// </summary>
