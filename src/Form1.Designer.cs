@@ -26,6 +26,7 @@ namespace Bc_Simulace
             // timer1
             // 
             this.timer1.Interval = 100;
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
             // hlavniVykreslovaciOkno1
             // 

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace Bc_Simulace
@@ -21,6 +22,20 @@ namespace Bc_Simulace
             trat = new Trat(algoritmy, hlavniVykreslovaciOkno1);
             new OvladaciLista(seznamZavodniku, trat);
             pravyPanel1.vlozOvladaciListu(ovladaciLista1);
+        }
+        /// <summary>
+        /// Kazdy tik posune zavod o interval casovace krat zrychleni a prekresli listu, trat a pravy panel
+        /// </summary>
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            //posuvnik na 0, nez se jim pohne, znamena 1x
+            int zrychleni = Math.Max(1, ovladaciLista1.vratZrychleni());
+            pravyPanel1.vlozZrychleni(zrychleni);
+            algoritmy.posun(seznamZavodniku, timer1.Interval * zrychleni, pravyPanel1);
+            ovladaciLista1.vlozCas(algoritmy.cas);
+            ovladaciLista1.Invalidate();
+            hlavniVykreslovaciOkno1.Invalidate();
+            pravyPanel1.Invalidate();
         }
     }
 }

@@ -197,9 +197,9 @@ namespace Bc_Simulace
 
             foreach (Zavodnik c in seznamZavodniku.seznamZavodniku)
             {
-                // Lap index 0..3; a distance of exactly delkaTrate gives 4, which no case handles,
-                // so the first row's height stays.
-                kolo = (int)(c.vzdalenost / (double)15000000 * (double)4);
+                // Lap index 0..3; a finished racer at exactly delkaTrate stays at the end of the
+                // fourth row.
+                kolo = Math.Min(3, (int)(c.vzdalenost / (double)15000000 * (double)4));
                 // For a distance of 5,000,000, kolo is 1 and x is 1,250,000 / 3,750,000 = one
                 // third of the row past startX.
                 x = (double)(c.vzdalenost - ((double)kolo * delkaKola)) / (double)delkaKola * delka + startX;
@@ -222,8 +222,9 @@ namespace Bc_Simulace
                 }
                 // Distance already covered within the current lap.
                 sklonKola = c.vzdalenost - ((double)kolo * delkaKola);
-                // Segment index 0..9 within the lap; for 1,250,000 it is 3.
-                idxUseku = (int)(sklonKola / delkaKola * usekuTrate);
+                // Segment index 0..9 within the lap; for 1,250,000 it is 3, and the lap's end stays
+                // in segment 9.
+                idxUseku = Math.Min(usekuTrate - 1, (int)(sklonKola / delkaKola * usekuTrate));
                 sklonUseku = 0;
                 // Full segments already passed add their whole rise to the height.
                 for (i = 0; i < idxUseku; i++)

@@ -111,7 +111,7 @@ namespace Bc_Simulace
             {
                 //nastaveni strelnice uvedene nad obdelniky indexu
                 z = (seznamNaStrelnici[0].bezici == true) ? seznamNaStrelnici[0].strelnice : seznamNaStrelnici[0].strelnice + 1;
-                if(seznamNaStrelnici[0].strelnice < 2)
+                if(z <= 2)
                 {
                     g.DrawString(z.ToString() + ". střelnice v leže:", popis, tisk, 20, 6);
                 }

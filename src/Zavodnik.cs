@@ -26,7 +26,8 @@ namespace Bc_Simulace
         public int strelnice;
         //pocet zasahu na aktualni strelnici
         public int pocetTref;
-        public bool bezici;
+        //novy zavodnik bezi, na strelnici stoji
+        public bool bezici = true;
         public bool mimo;
     }
 }
