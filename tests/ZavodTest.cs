@@ -132,11 +132,12 @@ namespace Bc_Simulace.Tests
         }
 
         [Fact]
-        public void ChybyStojiCasNaStrelnici()
+        public void ChybyStojiCasNaStrelniciAPanelUkazujeStrelniciJenPriStrelbe()
         {
             Zavodnik trefuje = pridej(zavodnik(50, prvniStrelnice));
             Zavodnik netrefuje = pridej(zavodnik(50, prvniStrelnice, 0));
             algoritmy.posun(seznam, 0, panel);
+            Assert.True(Pomocnik.pole<bool>(typeof(PravyPanel), "aktivniStrelnice"));
             int? odchodTrefuje = null, odchodNetrefuje = null;
             for (int cas = 1000; cas <= 300000 && odchodNetrefuje == null; cas += 1000)
             {
@@ -148,6 +149,7 @@ namespace Bc_Simulace.Tests
             Assert.Equal(5, trefuje.pocetTref);
             Assert.True(netrefuje.mimo);
             Assert.True(odchodNetrefuje > odchodTrefuje);
+            Assert.False(Pomocnik.pole<bool>(typeof(PravyPanel), "aktivniStrelnice"));
         }
 
         [Fact]
