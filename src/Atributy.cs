@@ -53,19 +53,7 @@ namespace Bc_Simulace
             {
                 foreach (DataGridViewRow radek in dataGridView1.Rows)
                 {
-                    Zavodnik zavodnik = new Zavodnik();
-                    zavodnik.cislo = dejCislo(radek, 0);
-                    zavodnik.narodnost = Convert.ToString(radek.Cells[1].Value);
-                    zavodnik.jmeno = Convert.ToString(radek.Cells[2].Value);
-                    zavodnik.prijmeni = Convert.ToString(radek.Cells[3].Value);
-                    zavodnik.rychlost = dejCislo(radek, 4);
-                    zavodnik.vydrz = dejCislo(radek, 5);
-                    zavodnik.behDoKopce = dejCislo(radek, 6);
-                    zavodnik.behZKopce = dejCislo(radek, 7);
-                    zavodnik.forma = dejCislo(radek, 8);
-                    zavodnik.strelbaVleze = dejCislo(radek, 9);
-                    zavodnik.strelbaVeStoje = dejCislo(radek, 10);
-                    zavodnici.Add(zavodnik);
+                    zavodnici.Add(SeznamZavodniku.vytvorZavodnika(pozice => Convert.ToString(radek.Cells[pozice].Value)));
                 }
             }
             catch (Exception ex) when (ex is FormatException || ex is OverflowException)
@@ -81,10 +69,6 @@ namespace Bc_Simulace
             }
             seznamZavodniku.ulozSeznamZavodnikuDoSouboruXML();
             DialogResult = DialogResult.OK;
-        }
-        private static int dejCislo(DataGridViewRow radek, int pozice)
-        {
-            return int.Parse(Convert.ToString(radek.Cells[pozice].Value));
         }
     }
 }

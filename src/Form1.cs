@@ -10,7 +10,6 @@ namespace Bc_Simulace
     {
         private SeznamZavodniku seznamZavodniku = new SeznamZavodniku();
         private Algortimy algoritmy = new Algortimy();
-        private Trat trat;
 
         public Form1()
         {
@@ -19,8 +18,7 @@ namespace Bc_Simulace
             new HlavniVykreslovaciOkno(seznamZavodniku);
             new InformativniPanel(seznamZavodniku);
             new PravyPanel(seznamZavodniku);
-            trat = new Trat(algoritmy, hlavniVykreslovaciOkno1);
-            new OvladaciLista(seznamZavodniku, trat);
+            new OvladaciLista(seznamZavodniku, new Trat(algoritmy, hlavniVykreslovaciOkno1));
             pravyPanel1.vlozOvladaciListu(ovladaciLista1);
         }
         /// <summary>

@@ -121,20 +121,30 @@ namespace Bc_Simulace
             vycistiSeznam();
             foreach (XmlNode uzel in dokument.SelectNodes("/seznamZavodniku/zavodnik"))
             {
-                Zavodnik zavodnik = new Zavodnik();
-                zavodnik.cislo = int.Parse(uzel["cislo"].InnerText);
-                zavodnik.narodnost = uzel["narodnost"].InnerText;
-                zavodnik.jmeno = uzel["jmeno"].InnerText;
-                zavodnik.prijmeni = uzel["prijmeni"].InnerText;
-                zavodnik.rychlost = int.Parse(uzel["rychlost"].InnerText);
-                zavodnik.vydrz = int.Parse(uzel["vydrz"].InnerText);
-                zavodnik.behDoKopce = int.Parse(uzel["behDoKopce"].InnerText);
-                zavodnik.behZKopce = int.Parse(uzel["behZKopce"].InnerText);
-                zavodnik.forma = int.Parse(uzel["forma"].InnerText);
-                zavodnik.strelbaVleze = int.Parse(uzel["strelbaVleze"].InnerText);
-                zavodnik.strelbaVeStoje = int.Parse(uzel["strelbaVeStoje"].InnerText);
-                vlozZavodnikaNaKonec(zavodnik);
+                // Elements stand in the order of the columns, as ulozSeznamZavodnikuDoSouboruXML writes them.
+                vlozZavodnikaNaKonec(vytvorZavodnika(pozice => uzel.ChildNodes[pozice].InnerText));
             }
+        }
+        /// <summary>
+        /// Vytvori zavodnika z hodnot v poradi sloupcu metody dejBunkuZeSeznamu.
+        /// Hodnota, ktera ma byt cele cislo a neni, vyhodi FormatException nebo OverflowException.
+        /// </summary>
+        /// <param name="bunka">Vrati hodnotu sloupce 0..10</param>
+        public static Zavodnik vytvorZavodnika(Func<int, string> bunka)
+        {
+            Zavodnik zavodnik = new Zavodnik();
+            zavodnik.cislo = int.Parse(bunka(0));
+            zavodnik.narodnost = bunka(1);
+            zavodnik.jmeno = bunka(2);
+            zavodnik.prijmeni = bunka(3);
+            zavodnik.rychlost = int.Parse(bunka(4));
+            zavodnik.vydrz = int.Parse(bunka(5));
+            zavodnik.behDoKopce = int.Parse(bunka(6));
+            zavodnik.behZKopce = int.Parse(bunka(7));
+            zavodnik.forma = int.Parse(bunka(8));
+            zavodnik.strelbaVleze = int.Parse(bunka(9));
+            zavodnik.strelbaVeStoje = int.Parse(bunka(10));
+            return zavodnik;
         }
         /// <summary>
         /// Metoda, ktera ulozi upraveny soubor do souboru a pri vypinani programu se neztraci seznam na typy postav.
