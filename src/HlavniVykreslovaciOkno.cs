@@ -226,8 +226,9 @@ namespace Bc_Simulace
                 // in segment 9.
                 idxUseku = Math.Min(usekuTrate - 1, (int)(sklonKola / delkaKola * usekuTrate));
                 sklonUseku = 0;
-                // Full segments already passed add their whole rise to the height.
-                for (i = 0; i < idxUseku; i++)
+                // Full segments already passed add their whole rise to the height; without sklon
+                // the row is flat, as profilDrahy draws it.
+                for (i = 0; i < idxUseku && sklon != null; i++)
                 {
                     sklonUseku = sklonUseku + sklon[i];
                 }
@@ -235,8 +236,7 @@ namespace Bc_Simulace
                 delkaUseku = delkaKola / usekuTrate;
                 // Fraction 0..1 of the current segment, used to interpolate within it.
                 proObracenyX = (sklonKola - ((double)idxUseku * delkaUseku)) / (double)delkaUseku;
-                // Reads sklon at idxUseku, so sklon must be set before any racer is drawn.
-                sklonUseku = (int)(sklon[idxUseku] * pixelySklonu * proObracenyX * -1);
+                sklonUseku = (sklon == null) ? 0 : (int)(sklon[idxUseku] * pixelySklonu * proObracenyX * -1);
                 indexKola = indexKola + sklonUseku;
                 
                 

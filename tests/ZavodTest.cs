@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -170,6 +171,42 @@ namespace Bc_Simulace.Tests
             Assert.Equal(casBliz, bliz.cas);
             List<Zavodnik> poradi = poradiVCili();
             Assert.True(poradi.IndexOf(bliz) < poradi.IndexOf(dal));
+        }
+
+        [Fact]
+        public void ZavodnikVCiliStojiNaKonciCtvrtehoKolaIBezSklonu()
+        {
+            HlavniVykreslovaciOkno.sklon = null;
+            new HlavniVykreslovaciOkno(seznam);
+            using (HlavniVykreslovaciOkno trat = new HlavniVykreslovaciOkno { Width = 500, Height = 250 })
+            using (Bitmap bezZavodniku = nakresli(trat))
+            {
+                pridej(zavodnik(50, delkaTrate)).cislo = 5;
+                using (Bitmap sCilem = nakresli(trat))
+                {
+                    // The fourth row lies at y = 200 and ends at x = 495; the number is drawn above it.
+                    int zmen = 0;
+                    for (int x = 0; x < trat.Width; x++)
+                        for (int y = 0; y < trat.Height; y++)
+                            if (bezZavodniku.GetPixel(x, y) != sCilem.GetPixel(x, y))
+                            {
+                                Assert.True(x > 450 && y > 150, x + ", " + y);
+                                zmen++;
+                            }
+                    Assert.True(zmen > 0);
+                }
+            }
+        }
+
+        private static Bitmap nakresli(HlavniVykreslovaciOkno trat)
+        {
+            Bitmap obraz = new Bitmap(trat.Width, trat.Height);
+            using (Graphics g = Graphics.FromImage(obraz))
+            {
+                typeof(HlavniVykreslovaciOkno).GetMethod("HlavniVykreslovaciOkno_Paint", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(trat, new object[] { trat, new PaintEventArgs(g, trat.ClientRectangle) });
+            }
+            return obraz;
         }
     }
 }
