@@ -167,6 +167,8 @@ namespace Bc_Simulace
 
             g.DrawString("Cíl", pismo, stetecCerny, (int)(((double)this.Width) / 100 * 97), (Height / 5) * 4 + 50);
 
+            stetecCerny.Dispose();
+            tuzkaCerna.Dispose();
             stetecCerny = new SolidBrush(Color.Red);
             tuzkaCerna = new Pen(Color.Red, 3);
 
@@ -174,6 +176,9 @@ namespace Bc_Simulace
             // halfway through each lap.
             g.DrawString("Střelnice", pismo, stetecCerny, (Width / 2) - 45, 3);
             g.DrawLine(tuzkaCerna, Width / 2, 30, Width / 2, Height);            
+            pismo.Dispose();
+            stetecCerny.Dispose();
+            tuzkaCerna.Dispose();
         }
         /// <summary>
         /// Places each racer on its lap row at the height the slope profile reaches at that
@@ -271,6 +276,9 @@ namespace Bc_Simulace
                 }
                 n++;
             }
+            pismo.Dispose();
+            stetecCerny.Dispose();
+            tuzkaCerna.Dispose();
         }
         /// <summary>
         /// Only the first usekuTrate values are copied, so pole must have at least 10 entries.

@@ -56,6 +56,9 @@ namespace Bc_Simulace
                     x = x + 210;
                 }
             }
+            tuzka.Dispose();
+            stetec.Dispose();
+            pismo.Dispose();
         }    
     }
 }

@@ -174,6 +174,13 @@ namespace Bc_Simulace
                     y += 36;
                 }
             }
+            pisk.Dispose();
+            pisko.Dispose();
+            tisk.Dispose();
+            tiskC.Dispose();
+            tiskB.Dispose();
+            text.Dispose();
+            popis.Dispose();
         }
         /// <summary>
         /// Metoda na vykresleni casu mezi jednotlivymi poradimi v pruzkumu trasy
@@ -229,6 +236,10 @@ namespace Bc_Simulace
                 y += 21;
                 poradi++;
             }
+            text.Dispose();
+            popis.Dispose();
+            tisk.Dispose();
+            tiskB.Dispose();
         }
         /// <summary>
         /// Metoda na vykresleni poradi v cily, tim ze zavodnik dobehne do cile, je vyskocena hlaska
@@ -283,6 +294,13 @@ namespace Bc_Simulace
                 barvaPoradi++;
                 poradi++;
             }
+            text.Dispose();
+            popis.Dispose();
+            tisk.Dispose();
+            zlataB.Dispose();
+            stribrnaB.Dispose();
+            bronzovaB.Dispose();
+            tiskB.Dispose();
         }
         /// <summary>
         /// Setridi list trids Zavodnik o prvku vzdalenost 

@@ -36,6 +36,7 @@ namespace Bc_Simulace
             this.hlavniVykreslovaciOkno = hlavniVykreslovaciOkno;
             Graphics g = CreateGraphics();
             vykresliCtverce(g);
+            g.Dispose();
             // The squares must exist before prednastavenaTrat can colour them.
             prednastavenaTrat();
             this.Refresh();
@@ -89,7 +90,8 @@ namespace Bc_Simulace
             //vyhlazeni
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             Graphics g = e.Graphics;
-            g.DrawString("Max sklon +/- 3 čtverce!", new Font("Arial", 12, FontStyle.Regular), new SolidBrush(Color.Black), 2, 2);
+            using (Font pismo = new Font("Arial", 12, FontStyle.Regular))
+                g.DrawString("Max sklon +/- 3 čtverce!", pismo, Brushes.Black, 2, 2);
             //vykresleni ctvercu, pokud nebyla zadana hodnota, je ctverec cerny, pokud je zadana je zeleny
             foreach (IGrafickeRozhraniTrati obrazec in seznamObrazcu)
             {
@@ -107,7 +109,7 @@ namespace Bc_Simulace
                     {
                         Point bod1 = posledni.bodVStreduCtverce();
                         Point bod2 = obrazec.bodVStreduCtverce();
-                        g.DrawLine(new Pen(Color.Green), bod1, bod2);
+                        g.DrawLine(Pens.Green, bod1, bod2);
                     }
                     posledni = obrazec;
                 }
@@ -166,6 +168,7 @@ namespace Bc_Simulace
             Point bod = e.Location;
 
             Graphics g = CreateGraphics();
+            g.Dispose();
             //smycka, hledajici ctverec, ktery obsahuje klik mysi, zde nefunguje rovnou f.obsahuje(pole), protoze se musi
             //pockat do konce reakce smycky
             foreach (IGrafickeRozhraniTrati ctverec in seznamObrazcu)
@@ -290,6 +293,7 @@ namespace Bc_Simulace
             seznamObrazcu = new LinkedList<IGrafickeRozhraniTrati>();
             Graphics g = CreateGraphics();
             vykresliCtverce(g);
+            g.Dispose();
             this.Refresh();
         }
         /// <summary>

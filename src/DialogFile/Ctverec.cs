@@ -22,7 +22,8 @@ namespace Bc_Simulace.DialogFile
         }
         public void kresli(Graphics g)
         {
-            g.FillRectangle(new SolidBrush(barva), bod.X, bod.Y, velikost, velikost);
+            using (SolidBrush stetec = new SolidBrush(barva))
+                g.FillRectangle(stetec, bod.X, bod.Y, velikost, velikost);
         }
         public Color vratBarvu()
         {
