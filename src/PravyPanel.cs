@@ -229,7 +229,7 @@ namespace Bc_Simulace
             {
                 Zavodnik procesZav = process;
                 //prepocet na milisekundy, do textu je ale dodan format, z milisekund se stane mm:ss:xx
-                TimeSpan cas = TimeSpan.FromMilliseconds( spocitejOdstup(procesZav) * 100);
+                TimeSpan cas = TimeSpan.FromMilliseconds( procesZav.odstup * 100);
                 string odstup = string.Format("{0:D1}:{1:D2}:{2:D1} ms", cas.Minutes, cas.Seconds, cas.Milliseconds / 100);
                 g.DrawString(poradi + ". " + procesZav.prijmeni, text, tisk, 5, y);
                 g.DrawString("+" + odstup, text, tisk, 155, y);

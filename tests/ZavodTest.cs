@@ -185,28 +185,52 @@ namespace Bc_Simulace.Tests
                 using (Bitmap sCilem = nakresli(trat))
                 {
                     // The fourth row lies at y = 200 and ends at x = 495; the number is drawn above it.
-                    int zmen = 0;
-                    for (int x = 0; x < trat.Width; x++)
-                        for (int y = 0; y < trat.Height; y++)
-                            if (bezZavodniku.GetPixel(x, y) != sCilem.GetPixel(x, y))
-                            {
-                                Assert.True(x > 450 && y > 150, x + ", " + y);
-                                zmen++;
-                            }
-                    Assert.True(zmen > 0);
+                    List<Point> zmenene = zmeny(bezZavodniku, sCilem);
+                    Assert.NotEmpty(zmenene);
+                    Assert.All(zmenene, bod => Assert.True(bod.X > 450 && bod.Y > 150, bod.ToString()));
                 }
             }
         }
 
-        private static Bitmap nakresli(HlavniVykreslovaciOkno trat)
+        [Fact]
+        public void PrubeznePoradiMeziSetridenimUkazujeOdstupyZeSetrideni()
         {
-            Bitmap obraz = new Bitmap(trat.Width, trat.Height);
+            typeof(PravyPanel).GetField("aktivniKonec", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            panel.nastavAktivniStrileni(false);
+            panel.Size = new Size(260, 300);
+            pridej(zavodnik(50, 100000));
+            Zavodnik druhy = pridej(zavodnik(50, 90000));
+            // The third paint sorts the standings and stores the gaps.
+            nakresli(panel).Dispose();
+            nakresli(panel).Dispose();
+            using (Bitmap setrideno = nakresli(panel))
+            {
+                druhy.vzdalenost = 110000;
+                using (Bitmap predjeto = nakresli(panel))
+                {
+                    Assert.Empty(zmeny(setrideno, predjeto));
+                }
+            }
+        }
+
+        private static Bitmap nakresli(Control ovladac)
+        {
+            Bitmap obraz = new Bitmap(ovladac.Width, ovladac.Height);
             using (Graphics g = Graphics.FromImage(obraz))
             {
-                typeof(HlavniVykreslovaciOkno).GetMethod("HlavniVykreslovaciOkno_Paint", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(trat, new object[] { trat, new PaintEventArgs(g, trat.ClientRectangle) });
+                ovladac.GetType().GetMethod(ovladac.GetType().Name + "_Paint", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(ovladac, new object[] { ovladac, new PaintEventArgs(g, ovladac.ClientRectangle) });
             }
             return obraz;
+        }
+
+        private static List<Point> zmeny(Bitmap pred, Bitmap po)
+        {
+            List<Point> zmenene = new List<Point>();
+            for (int x = 0; x < pred.Width; x++)
+                for (int y = 0; y < pred.Height; y++)
+                    if (pred.GetPixel(x, y) != po.GetPixel(x, y)) zmenene.Add(new Point(x, y));
+            return zmenene;
         }
     }
 }
