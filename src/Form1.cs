@@ -9,7 +9,7 @@ namespace Bc_Simulace
     public partial class Form1 : Form
     {
         private SeznamZavodniku seznamZavodniku = new SeznamZavodniku();
-        private Algortimy algoritmy = new Algortimy();
+        private Algoritmy algoritmy = new Algoritmy();
 
         public Form1()
         {

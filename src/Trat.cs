@@ -13,7 +13,7 @@ namespace Bc_Simulace
         /// uses a literal 10, so both must change together.
         /// </summary>
         private const int pocetUseku = 10;
-        private Algortimy algoritmy;
+        private Algoritmy algoritmy;
         private HlavniVykreslovaciOkno hlavniVykreslovaciOkno;
         
 
@@ -29,7 +29,7 @@ namespace Bc_Simulace
         /// <summary>
         /// Vychozi konstruktor formulare Trat
         /// </summary>
-        public Trat(Algortimy algoritmy, HlavniVykreslovaciOkno hlavniVykreslovaciOkno)
+        public Trat(Algoritmy algoritmy, HlavniVykreslovaciOkno hlavniVykreslovaciOkno)
         {
             InitializeComponent();
             this.algoritmy = algoritmy;

@@ -22,7 +22,7 @@ namespace Bc_Simulace.Tests
                 Pomocnik.vDialogu<Trat>(() => Pomocnik.klikni(okno, "buttonTrat"),
                     trat => Pomocnik.klikni(trat, "buttonPotvrdit"));
 
-                Assert.Equal(prednastavene, Pomocnik.pole<Algortimy>(okno, "algoritmy").sklon);
+                Assert.Equal(prednastavene, Pomocnik.pole<Algoritmy>(okno, "algoritmy").sklon);
                 Assert.Equal(prednastavene, HlavniVykreslovaciOkno.sklon);
                 Assert.True(Pomocnik.prvek<Button>(okno, "buttonAtributy").Enabled);
             }
@@ -86,7 +86,7 @@ namespace Bc_Simulace.Tests
             Assert.Null(HlavniVykreslovaciOkno.sklon);
         }
 
-        private readonly Algortimy algoritmy = new Algortimy();
+        private readonly Algoritmy algoritmy = new Algoritmy();
 
         /// <summary>
         /// Opens the dialog on the preset profile, runs uprav, presses Potvrdit and closes what stays open.

@@ -11,7 +11,7 @@ namespace Bc_Simulace.Tests
     {
         private const int delkaTrate = 15000000;
         private const int prvniStrelnice = 1875000;
-        private readonly Algortimy algoritmy = new Algortimy();
+        private readonly Algoritmy algoritmy = new Algoritmy();
         private readonly SeznamZavodniku seznam = new SeznamZavodniku();
         private readonly PravyPanel panel;
 
@@ -71,7 +71,7 @@ namespace Bc_Simulace.Tests
                 List<Zavodnik> poradi = poradiVCili().Where(zavodnici.seznamZavodniku.Contains).ToList();
                 Assert.Equal(Enumerable.Range(1, 20).Reverse(), poradi.Select(z => z.cislo));
                 Assert.Equal(poradi.Select(z => z.cas).OrderBy(cas => cas), poradi.Select(z => z.cas));
-                System.TimeSpan hodiny = System.TimeSpan.FromMilliseconds(Pomocnik.pole<Algortimy>(okno, "algoritmy").cas);
+                System.TimeSpan hodiny = System.TimeSpan.FromMilliseconds(Pomocnik.pole<Algoritmy>(okno, "algoritmy").cas);
                 Assert.Equal(string.Format("{0}:{1:D2}:{2:D2}:{3} ms", hodiny.Hours, hodiny.Minutes, hodiny.Seconds, hodiny.Milliseconds / 100),
                     Pomocnik.prvek<Label>(okno, "labelCas").Text);
                 Assert.False(okno.timer1.Enabled);

@@ -6,7 +6,7 @@ namespace Bc_Simulace
     /// <summary>
     /// Simulace zavodu na trati, jejiz sklony preda okno Trat. Vzdalenosti jsou v milimetrech, casy v milisekundach.
     /// </summary>
-    public class Algortimy
+    public class Algoritmy
     {
         private const int delkaTrate = 15000000;
         private const int delkaKola = 3750000;
