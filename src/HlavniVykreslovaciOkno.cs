@@ -17,8 +17,7 @@ namespace Bc_Simulace
         /// </summary>
         private const int delkaKola = 3750000;
         /// <summary>
-        /// Number of slope segments per lap; sklon must hold at least this many entries. The value
-        /// is also reused as a pixel offset for labels and ticks.
+        /// Number of slope segments per lap; sklon must hold at least this many entries.
         /// </summary>
         private const int usekuTrate = 10;
         /// <summary>
@@ -68,7 +67,7 @@ namespace Bc_Simulace
             Font pismo = new Font("Arial", 16);
             // Width of one segment; for Width 1000 it is (990 - 10) / 10 = 98 px.
             double usek = ((((double)this.Width) / 100 * 99) - (double)(this.Width) / 100) / usekuTrate;
-            g.DrawString("Start", pismo, stetecCerny, (this.Width / 100) - usekuTrate, this.Height / 5 - 70);
+            g.DrawString("Start", pismo, stetecCerny, (this.Width / 100) - 10, this.Height / 5 - 70);
             if (sklon != null)
             {
                 Point bod1 = new Point(Width / 100, Height / 5);
@@ -94,7 +93,7 @@ namespace Bc_Simulace
             // Start and end ticks of the lap row, 15 px above and 20 px below the baseline.
             g.DrawLine(tuzkaCerna, this.Width / 100, this.Height / 5 - 15, this.Width / 100, this.Height / 5 + 20);
             g.DrawLine(tuzkaCerna, (int)(((double)this.Width) / 100 * 99), this.Height / 5 - 15, (int)(((double)this.Width) / 100 * 99), this.Height / 5 + 20);            
-            g.DrawString("2.kolo", pismo, stetecCerny, (this.Width / 100) - usekuTrate, (int)(this.Height / 5d * 2d - 70));
+            g.DrawString("2.kolo", pismo, stetecCerny, (this.Width / 100) - 10, (int)(this.Height / 5d * 2d - 70));
             if (sklon != null)
             {
                 Point bod1 = new Point(Width / 100, (int)(Height / 5d  * 2d));
@@ -118,7 +117,7 @@ namespace Bc_Simulace
             g.DrawLine(tuzkaCerna, this.Width / 100, (int)(Height / 5d * 2d - 15), this.Width / 100, (int)(Height / 5d * 2d) + 20);
             g.DrawLine(tuzkaCerna, (int)(((double)this.Width) / 100 * 99), (int)(Height / 5d * 2d - 15), (int)(((double)this.Width) / 100 * 99), (int)(Height / 5d * 2d) + 20);
 
-            g.DrawString("3.kolo", pismo, stetecCerny, (this.Width / 100) - usekuTrate, (int)(this.Height / 5d * 3d - 70));
+            g.DrawString("3.kolo", pismo, stetecCerny, (this.Width / 100) - 10, (int)(this.Height / 5d * 3d - 70));
             if (sklon != null)
             {
                 Point bod1 = new Point(Width / 100, (int)(Height / 5d * 3d));
@@ -142,7 +141,7 @@ namespace Bc_Simulace
             g.DrawLine(tuzkaCerna, this.Width / 100, (int)(Height / 5d * 3d - 15), this.Width / 100, (int)(Height / 5d * 3d) + 20);
             g.DrawLine(tuzkaCerna, (int)(((double)this.Width) / 100 * 99), (int)(Height / 5d * 3d - 15), (int)(((double)this.Width) / 100 * 99), (int)(Height / 5d * 3d) + 20);
 
-            g.DrawString("4.kolo", pismo, stetecCerny, (this.Width / 100) - usekuTrate, (int)(this.Height / 5d * 4d - 70));
+            g.DrawString("4.kolo", pismo, stetecCerny, (this.Width / 100) - 10, (int)(this.Height / 5d * 4d - 70));
             if (sklon != null)
             {
                 Point bod1 = new Point(Width / 100, (int)(Height / 5d * 4d));
@@ -194,42 +193,42 @@ namespace Bc_Simulace
             // Pixel width of one lap row, matching the span used by profilDrahy.
             int delka = (int)(((double)this.Width) / 100 * 99 - (double)(this.Width) / 100);
             int startX = this.Width / 100;
-            int X, Y;
+            int X;
             int kolo;
-            double indexKola,x,sklonKola;
+            double y,x,vzdalenostVKole;
             int idxUseku, delkaUseku, sklonUseku;
-            double proObracenyX;
+            double castUseku;
 
             foreach (Zavodnik c in seznamZavodniku.seznamZavodniku)
             {
                 // Lap index 0..3; a finished racer at exactly delkaTrate stays at the end of the
                 // fourth row.
-                kolo = Math.Min(3, (int)(c.vzdalenost / (double)15000000 * (double)4));
+                kolo = Math.Min(3, (int)(c.vzdalenost / (double)delkaTrate * 4));
                 // For a distance of 5,000,000, kolo is 1 and x is 1,250,000 / 3,750,000 = one
                 // third of the row past startX.
                 x = (double)(c.vzdalenost - ((double)kolo * delkaKola)) / (double)delkaKola * delka + startX;
                 // Numbers of two digits are shifted further left so the label stays centred on the
                 // mark.
-                X = (int)((c.cislo < usekuTrate) ? x - 4 :  x -8);
+                X = (int)((c.cislo < 10) ? x - 4 :  x -8);
 
-                indexKola = Height / 5;
+                y = Height / 5;
                 switch (kolo)
                 {
                     case 1:
-                        indexKola = (int)((double)Height / 5 * 2); 
+                        y = (int)((double)Height / 5 * 2); 
                         break;
                     case 2:
-                        indexKola = (int)((double)Height / 5 * 3);
+                        y = (int)((double)Height / 5 * 3);
                         break;
                     case 3:
-                        indexKola = (int)((double)Height / 5 * 4);
+                        y = (int)((double)Height / 5 * 4);
                         break;
                 }
                 // Distance already covered within the current lap.
-                sklonKola = c.vzdalenost - ((double)kolo * delkaKola);
+                vzdalenostVKole = c.vzdalenost - ((double)kolo * delkaKola);
                 // Segment index 0..9 within the lap; for 1,250,000 it is 3, and the lap's end stays
                 // in segment 9.
-                idxUseku = Math.Min(usekuTrate - 1, (int)(sklonKola / delkaKola * usekuTrate));
+                idxUseku = Math.Min(usekuTrate - 1, (int)(vzdalenostVKole / delkaKola * usekuTrate));
                 sklonUseku = 0;
                 // Full segments already passed add their whole rise to the height; without sklon
                 // the row is flat, as profilDrahy draws it.
@@ -237,12 +236,12 @@ namespace Bc_Simulace
                 {
                     sklonUseku = sklonUseku + sklon[i];
                 }
-                indexKola = indexKola + pixelySklonu * sklonUseku * -1;
+                y = y + pixelySklonu * sklonUseku * -1;
                 delkaUseku = delkaKola / usekuTrate;
                 // Fraction 0..1 of the current segment, used to interpolate within it.
-                proObracenyX = (sklonKola - ((double)idxUseku * delkaUseku)) / (double)delkaUseku;
-                sklonUseku = (sklon == null) ? 0 : (int)(sklon[idxUseku] * pixelySklonu * proObracenyX * -1);
-                indexKola = indexKola + sklonUseku;
+                castUseku = (vzdalenostVKole - ((double)idxUseku * delkaUseku)) / (double)delkaUseku;
+                sklonUseku = (sklon == null) ? 0 : (int)(sklon[idxUseku] * pixelySklonu * castUseku * -1);
+                y = y + sklonUseku;
                 
                 
                 // Cycles six label heights above and below the line so that nearby racers' numbers
@@ -250,28 +249,28 @@ namespace Bc_Simulace
                 switch (n % 6)
                 {
                     case 0:
-                        g.DrawString(c.cislo.ToString(), pismo, stetecCerny, X, (int)indexKola - 30);
-                        g.DrawLine(tuzkaCerna, (int)x, (int)indexKola - usekuTrate, (int)x, (int)indexKola + 12);
+                        g.DrawString(c.cislo.ToString(), pismo, stetecCerny, X, (int)y - 30);
+                        g.DrawLine(tuzkaCerna, (int)x, (int)y - 10, (int)x, (int)y + 12);
                         break;
                     case 1:
-                        g.DrawString(c.cislo.ToString(), pismo, stetecCerny, X, (int)indexKola + 15);
-                        g.DrawLine(tuzkaCerna, (int)x, (int)indexKola -  usekuTrate, (int)x, (int)indexKola + 12);
+                        g.DrawString(c.cislo.ToString(), pismo, stetecCerny, X, (int)y + 15);
+                        g.DrawLine(tuzkaCerna, (int)x, (int)y -  10, (int)x, (int)y + 12);
                         break;
                     case 2:
-                        g.DrawString(c.cislo.ToString(), pismo, stetecCerny, X, (int)indexKola - 50);
-                        g.DrawLine(tuzkaCerna, (int)x, (int)indexKola - 30, (int)x, (int)indexKola + 12);
+                        g.DrawString(c.cislo.ToString(), pismo, stetecCerny, X, (int)y - 50);
+                        g.DrawLine(tuzkaCerna, (int)x, (int)y - 30, (int)x, (int)y + 12);
                         break;
                     case 3:
-                        g.DrawString(c.cislo.ToString(), pismo, stetecCerny, X, (int)indexKola + 35);
-                        g.DrawLine(tuzkaCerna, (int)x, (int)indexKola - usekuTrate, (int)x, (int)indexKola + 30);
+                        g.DrawString(c.cislo.ToString(), pismo, stetecCerny, X, (int)y + 35);
+                        g.DrawLine(tuzkaCerna, (int)x, (int)y - 10, (int)x, (int)y + 30);
                         break;
                     case 4:
-                        g.DrawString(c.cislo.ToString(), pismo, stetecCerny, X, (int)indexKola - 70);
-                        g.DrawLine(tuzkaCerna, (int)x, (int)indexKola - 50, (int)x, (int)indexKola + 12);
+                        g.DrawString(c.cislo.ToString(), pismo, stetecCerny, X, (int)y - 70);
+                        g.DrawLine(tuzkaCerna, (int)x, (int)y - 50, (int)x, (int)y + 12);
                         break;
                     case 5:
-                        g.DrawString(c.cislo.ToString(), pismo, stetecCerny, X, (int)indexKola + 55);
-                        g.DrawLine(tuzkaCerna, (int)x, (int)indexKola - usekuTrate, (int)x, (int)indexKola + 50);
+                        g.DrawString(c.cislo.ToString(), pismo, stetecCerny, X, (int)y + 55);
+                        g.DrawLine(tuzkaCerna, (int)x, (int)y - 10, (int)x, (int)y + 50);
                         break;
                 }
                 n++;
