@@ -9,8 +9,7 @@ namespace Bc_Simulace
     public partial class Trat : Form
     {
         /// <summary>
-        /// Ten sections give 11 columns (0 to 10) of 7 rows each. The test in vykresliCtverce also
-        /// uses a literal 10, so both must change together.
+        /// Ten sections give 11 columns (0 to 10) of 7 rows each.
         /// </summary>
         private const int pocetUseku = 10;
         private Algoritmy algoritmy;
@@ -138,7 +137,7 @@ namespace Bc_Simulace
                     // profile begins and ends at height 0. Columns 1 to 9 get all seven rows,
                     // making 65 squares in all.
                     if ((cyklus1 == 0 && cyklus2 == 3) || (cyklus1 == pocetUseku && cyklus2 == 3) ||
-                       (cyklus1 > 0 && cyklus1 < 10))
+                       (cyklus1 > 0 && cyklus1 < pocetUseku))
                     {
                         Point bod = new Point(sirkaCtverce, vyskaCtverce);
                         ctverec = new Ctverec(bod, sloupec, radek, Color.Black);
@@ -167,8 +166,6 @@ namespace Bc_Simulace
             //chytnuti bodu
             Point bod = e.Location;
 
-            Graphics g = CreateGraphics();
-            g.Dispose();
             //smycka, hledajici ctverec, ktery obsahuje klik mysi, zde nefunguje rovnou f.obsahuje(pole), protoze se musi
             //pockat do konce reakce smycky
             foreach (IGrafickeRozhraniTrati ctverec in seznamObrazcu)
@@ -283,7 +280,7 @@ namespace Bc_Simulace
                     
                 }
             }
-            return (pocet == pocetUseku + 1) ? true : false;
+            return pocet == pocetUseku + 1;
         }
         /// <summary>
         /// Metoda pro nahrani do seznamu objektu
