@@ -24,7 +24,6 @@ namespace Bc_Simulace
         {
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             Graphics g = e.Graphics;
-            Pen tuzka = new Pen(Color.Green);
             SolidBrush stetec = new SolidBrush(Color.Black);
             Font pismo = new Font("Arial", 12);
             int n = 0;
@@ -40,13 +39,13 @@ namespace Bc_Simulace
                     for (int j = 0; j < pocetRadku; j++)
                     {
                         string cisloZav = seznamZavodniku.dejBunkuZeSeznamu(n, 0);
-                        string naskok = seznamZavodniku.dejBunkuZeSeznamu(n, 2);
-                        string dopad = seznamZavodniku.dejBunkuZeSeznamu(n, 3);
+                        string jmeno = seznamZavodniku.dejBunkuZeSeznamu(n, 2);
+                        string prijmeni = seznamZavodniku.dejBunkuZeSeznamu(n, 3);
 
                         g.DrawString(cisloZav, pismo, stetec, x, y);
                         // Columns 3 and 2 of the row are shown after the racer number, in that
                         // order.
-                        g.DrawString(" -  " + dopad + " " + naskok , pismo, stetec, x + 15, y);
+                        g.DrawString(" -  " + prijmeni + " " + jmeno , pismo, stetec, x + 15, y);
                         
                         y = y + 20;
                         n++;
@@ -56,7 +55,6 @@ namespace Bc_Simulace
                     x = x + 210;
                 }
             }
-            tuzka.Dispose();
             stetec.Dispose();
             pismo.Dispose();
         }    
