@@ -40,7 +40,7 @@ namespace Bc_Simulace
         //zrychleni a-> normalni v beznych situacich, neni zasadni
         private static int zrychleni = 1;
         //promena na urceni pomaleho prepinani
-        private int schrapnel = 0;
+        private int pocetVykresleni = 0;
         //hodnota y pro vypozetani radku
         private int y = 5;
         /// <summary>
@@ -96,8 +96,8 @@ namespace Bc_Simulace
         private void strelnice(Graphics g)
         {
             //nastaveni stetce a pisma
-            Pen pisk = new Pen(Color.Black, 3);
-            Pen pisko = new Pen(Color.Black, 2);
+            Pen tuzkaObdelniku = new Pen(Color.Black, 3);
+            Pen tuzkaKolecek = new Pen(Color.Black, 2);
             SolidBrush tisk = new SolidBrush(Color.Black);
             SolidBrush tiskC = new SolidBrush(Color.Red);
             SolidBrush tiskB = new SolidBrush(Color.White);
@@ -106,18 +106,18 @@ namespace Bc_Simulace
             y = 40;
             //vykresleni bilych obdelniku, svetla
             g.FillRectangle(tiskB, 0, 0, this.Width, 30 + 3);
-            int z;
+            int cisloStrelnice;
             try
             {
                 //nastaveni strelnice uvedene nad obdelniky indexu
-                z = (seznamNaStrelnici[0].bezici == true) ? seznamNaStrelnici[0].strelnice : seznamNaStrelnici[0].strelnice + 1;
-                if(z <= 2)
+                cisloStrelnice = seznamNaStrelnici[0].bezici ? seznamNaStrelnici[0].strelnice : seznamNaStrelnici[0].strelnice + 1;
+                if(cisloStrelnice <= 2)
                 {
-                    g.DrawString(z.ToString() + ". střelnice v leže:", popis, tisk, 20, 6);
+                    g.DrawString(cisloStrelnice.ToString() + ". střelnice v leže:", popis, tisk, 20, 6);
                 }
                 else
                 {
-                    g.DrawString(z.ToString() + ". střelnice ve stoje:", popis, tisk, 20, 6);
+                    g.DrawString(cisloStrelnice.ToString() + ". střelnice ve stoje:", popis, tisk, 20, 6);
                 }
 
             }
@@ -135,11 +135,11 @@ namespace Bc_Simulace
                     //svetlo
                     g.FillRectangle(tiskB, 2, y, this.Width - 5, 30);
                     //cerny obdelnik s nazvem zavodniku
-                    g.DrawRectangle(pisk, 80, y, this.Width - 85, 30);
+                    g.DrawRectangle(tuzkaObdelniku, 80, y, this.Width - 85, 30);
                     //vypsani jmena
                     g.DrawString(zavodnik.prijmeni, text, tisk, 1, y + 6);
                     // With the default width of 150, circles are (150 - 95) / 5 - 5 = 6 px wide
-                    // and 10 px apart, starting at x = 90. Their height is pocetZavodniku, 20 px.
+                    // and 10 px apart, starting at x = 90. They are 20 px high.
                     int sirkaKolecka = (this.Width - 95) / 5 - 5;
                     int krok = (this.Width - 100) / 5;
                     int x = 90;
@@ -147,16 +147,16 @@ namespace Bc_Simulace
                     for (int cyklus1 = 0; cyklus1 < zavodnik.pocetTref; cyklus1++)
                     {
                         //vykresleni bile bunky
-                        g.FillEllipse(tiskB, x, y + 5, sirkaKolecka, pocetZavodniku);
+                        g.FillEllipse(tiskB, x, y + 5, sirkaKolecka, 20);
                         //vykresleni krouzku
-                        g.DrawEllipse(pisko, x, y + 5, sirkaKolecka, pocetZavodniku);
+                        g.DrawEllipse(tuzkaKolecek, x, y + 5, sirkaKolecka, 20);
                         x += krok;
                     }
                     //mimo terc
                     if (zavodnik.mimo)
                     {
-                        g.FillEllipse(tiskC, x, y + 5, sirkaKolecka, pocetZavodniku);
-                        g.DrawEllipse(pisko, x, y + 5, sirkaKolecka, pocetZavodniku);
+                        g.FillEllipse(tiskC, x, y + 5, sirkaKolecka, 20);
+                        g.DrawEllipse(tuzkaKolecek, x, y + 5, sirkaKolecka, 20);
                         x += krok;
                     }
                     // pocetTref is at most 4 in this branch, so neZasah is at most 5. Every row
@@ -166,16 +166,16 @@ namespace Bc_Simulace
                     for (int cyklus1 = 0; cyklus1 < (5 - neZasah); cyklus1++)
                     {
                         //nezasah
-                        g.FillEllipse(tisk, x, y + 5, sirkaKolecka, pocetZavodniku);
-                        g.DrawEllipse(pisko, x, y + 5, sirkaKolecka, pocetZavodniku);
+                        g.FillEllipse(tisk, x, y + 5, sirkaKolecka, 20);
+                        g.DrawEllipse(tuzkaKolecek, x, y + 5, sirkaKolecka, 20);
                         x += krok;
                     }
                     //zvyseni pocitadla pro vykreslovani na radky
                     y += 36;
                 }
             }
-            pisk.Dispose();
-            pisko.Dispose();
+            tuzkaObdelniku.Dispose();
+            tuzkaKolecek.Dispose();
             tisk.Dispose();
             tiskC.Dispose();
             tiskB.Dispose();
@@ -190,31 +190,29 @@ namespace Bc_Simulace
         {
             //kvuli udrzovani rychlosti v pruzkumu, kazdy radek je odentily casem a radu
             //seradil se list, a spustil prepocet vzdalenosti na sekundy
-            if (schrapnel % 50 == 2)
+            if (pocetVykresleni % 50 == 2)
             {
                 //vykresleni
                 prubeznePoradi = new List<Zavodnik>(pocetZavodniku);
-                // The order and the stored odstup are rebuilt only when schrapnel % 50 == 2, that
+                // The order and the stored odstup are rebuilt only when pocetVykresleni % 50 == 2, that
                 // is on the 3rd, 53rd, 103rd paint and so on. Until the 3rd paint prubeznePoradi
                 // is empty and no rows are drawn.
-                foreach (Zavodnik process in seznamZavodniku.seznamZavodniku)
+                foreach (Zavodnik zavodnik in seznamZavodniku.seznamZavodniku)
                 {
-                    Zavodnik procesZav = process;
-                    prubeznePoradi.Add(procesZav);
+                    prubeznePoradi.Add(zavodnik);
                 }
                 // setrid sorts by vzdalenost in descending order, which spocitejOdstup relies on
                 // to treat index 0 as the leader.
                 setrid();
-                foreach (Zavodnik procesZav in prubeznePoradi)
+                foreach (Zavodnik zavodnik in prubeznePoradi)
                 {
-                    Zavodnik progresZav = procesZav;
                     // Rounds to one decimal using Math.Round's default to-even midpoint rule:
                     // 12.25 becomes 12.2 and 12.34 becomes 12.3.
-                    progresZav.odstup = (Math.Round(spocitejOdstup(progresZav) * 10)) / 10;
+                    zavodnik.odstup = (Math.Round(spocitejOdstup(zavodnik) * 10)) / 10;
                 }
             }
             //prepinac
-            schrapnel++;
+            pocetVykresleni++;
             //nastaveni promenych
             int y = 44;
             int poradi = 1;
@@ -225,13 +223,12 @@ namespace Bc_Simulace
             //svetla
             g.FillRectangle(tiskB, 0, 0, this.Width, 38);
             g.DrawString("Průběžné pořadí:", popis, tisk, 20, 6);
-            foreach (Zavodnik process in prubeznePoradi)
+            foreach (Zavodnik zavodnik in prubeznePoradi)
             {
-                Zavodnik procesZav = process;
                 //prepocet na milisekundy, do textu je ale dodan format, z milisekund se stane mm:ss:xx
-                TimeSpan cas = TimeSpan.FromMilliseconds( procesZav.odstup * 100);
+                TimeSpan cas = TimeSpan.FromMilliseconds( zavodnik.odstup * 100);
                 string odstup = string.Format("{0:D1}:{1:D2}:{2:D1} ms", cas.Minutes, cas.Seconds, cas.Milliseconds / 100);
-                g.DrawString(poradi + ". " + procesZav.prijmeni, text, tisk, 5, y);
+                g.DrawString(poradi + ". " + zavodnik.prijmeni, text, tisk, 5, y);
                 g.DrawString("+" + odstup, text, tisk, 155, y);
                 y += 21;
                 poradi++;
@@ -265,8 +262,8 @@ namespace Bc_Simulace
             // Placings follow the order of pridejZavodnikaDoCile calls. Only the first three rows
             // get gold, silver and bronze fills.
             int barvaPoradi = 1;
-            string poradiStaz;
-            foreach (Zavodnik process in poradiVCily)
+            string casVCili;
+            foreach (Zavodnik zavodnik in poradiVCily)
             {
                 //vykresleni pole pro prvni 3 zavodniky
                 switch (barvaPoradi)
@@ -284,12 +281,12 @@ namespace Bc_Simulace
                         break;
                 }
 
-                g.DrawString(poradi + ". " + process.prijmeni, text, tisk, 5, y);
-                TimeSpan cas = TimeSpan.FromMilliseconds(process.cas);
+                g.DrawString(poradi + ". " + zavodnik.prijmeni, text, tisk, 5, y);
+                TimeSpan cas = TimeSpan.FromMilliseconds(zavodnik.cas);
                 // Example: cas = 3,723,450 ms is shown as 1:02:03:45, with hundredths taken from
                 // Milliseconds / 10. Whole days are dropped.
-                poradiStaz = string.Format("{0:D1}:{1:D2}:{2:D2}:{3:D2} ms", cas.Hours, cas.Minutes, cas.Seconds, cas.Milliseconds / 10);
-                g.DrawString(poradiStaz, text, tisk, 139, y);
+                casVCili = string.Format("{0:D1}:{1:D2}:{2:D2}:{3:D2} ms", cas.Hours, cas.Minutes, cas.Seconds, cas.Milliseconds / 10);
+                g.DrawString(casVCili, text, tisk, 139, y);
                 y += 25;
                 barvaPoradi++;
                 poradi++;
@@ -335,11 +332,11 @@ namespace Bc_Simulace
         private double spocitejOdstup(Zavodnik zavodnik)
         {
             // prubeznePoradi must be non-empty here. Callers only reach this while iterating it.
-            int metry = prubeznePoradi[0].vzdalenost - zavodnik.vzdalenost;
+            int milimetry = prubeznePoradi[0].vzdalenost - zavodnik.vzdalenost;
             double rychlost = (1 + (zavodnik.rychlost / 500.0)) * (1 + (zavodnik.vydrz / 500.0)) * (1 + (zavodnik.forma / 500.0));
             // Example: rychlost, vydrz and forma all at 100 give 1.2³ = 1.728 and a divisor of
             // 1.728 · 1,000,000 / 3600 = 480. A vzdalenost gap of 4800 then returns 10.
-            double sekundy = metry / ((rychlost * kilometryNaMilimetry) / hodinyNaSekundy);
+            double sekundy = milimetry / ((rychlost * kilometryNaMilimetry) / hodinyNaSekundy);
             return sekundy;
 
         }
@@ -373,10 +370,9 @@ namespace Bc_Simulace
                 // added.
                 zrusSeznam();
             }
-            foreach (Zavodnik process in seznamNaStrelnici)
+            foreach (Zavodnik naStrelnici in seznamNaStrelnici)
             {
-                Zavodnik procesZav = process;
-                if (procesZav == zavodnik) return;
+                if (naStrelnici == zavodnik) return;
             }
             if (zavodnik.strelnice == nejStrelnice) seznamNaStrelnici.Add(zavodnik);
         }
@@ -386,11 +382,11 @@ namespace Bc_Simulace
         /// <param name="zavodnik"></param>
         public void pridejZavodnikaDoCile(Zavodnik zavodnik, int milisekund)
         {
-            foreach(Zavodnik process in poradiVCily)
+            foreach(Zavodnik vCili in poradiVCily)
             {
                 // Repeated calls for a competitor who has already finished are ignored, so the
                 // first cas recorded stands.
-                if (zavodnik == process) return;
+                if (zavodnik == vCili) return;
             }
             zavodnik.cas = milisekund;
             pocetVCily++;
