@@ -51,7 +51,7 @@ namespace Bc_Simulace
             }
         }
         /// <summary>
-        /// Metoda pro vykresleni radku v DataGridView, ktere maji obsah z XYY.xml souboru
+        /// Metoda pro vykresleni radku v DataGridView, ktere maji obsah ze souboru seznamZavodniku.xml
         /// </summary>
         /// <param name="radek">Urci radek, odkud se budou nacitat data, zacatek od 0.</param>
         /// <param name="pozice">Odkud se budou tahat data, zacatek od 0</param>
@@ -164,25 +164,24 @@ namespace Bc_Simulace
                 //koren
                 writer.WriteStartElement("seznamZavodniku");
                 //prochazim seznamem
-                foreach (Zavodnik process in seznamZavodniku)
+                foreach (Zavodnik zavodnik in seznamZavodniku)
                 {
                     // Element order must stay in step with the column numbers in
                     // dejBunkuZeSeznamu.
-                    Zavodnik procesZav = process;
                     //zavodnik
                     writer.WriteStartElement("zavodnik");
                     //hodnoty
-                    writer.WriteElementString("cislo", procesZav.cislo.ToString());
-                    writer.WriteElementString("narodnost", procesZav.narodnost);
-                    writer.WriteElementString("jmeno", procesZav.jmeno);
-                    writer.WriteElementString("prijmeni", procesZav.prijmeni);
-                    writer.WriteElementString("rychlost", procesZav.rychlost.ToString());
-                    writer.WriteElementString("vydrz", procesZav.vydrz.ToString());
-                    writer.WriteElementString("behDoKopce", procesZav.behDoKopce.ToString());
-                    writer.WriteElementString("behZKopce", procesZav.behZKopce.ToString());
-                    writer.WriteElementString("forma", procesZav.forma.ToString());
-                    writer.WriteElementString("strelbaVleze", procesZav.strelbaVleze.ToString());
-                    writer.WriteElementString("strelbaVeStoje", procesZav.strelbaVeStoje.ToString());
+                    writer.WriteElementString("cislo", zavodnik.cislo.ToString());
+                    writer.WriteElementString("narodnost", zavodnik.narodnost);
+                    writer.WriteElementString("jmeno", zavodnik.jmeno);
+                    writer.WriteElementString("prijmeni", zavodnik.prijmeni);
+                    writer.WriteElementString("rychlost", zavodnik.rychlost.ToString());
+                    writer.WriteElementString("vydrz", zavodnik.vydrz.ToString());
+                    writer.WriteElementString("behDoKopce", zavodnik.behDoKopce.ToString());
+                    writer.WriteElementString("behZKopce", zavodnik.behZKopce.ToString());
+                    writer.WriteElementString("forma", zavodnik.forma.ToString());
+                    writer.WriteElementString("strelbaVleze", zavodnik.strelbaVleze.ToString());
+                    writer.WriteElementString("strelbaVeStoje", zavodnik.strelbaVeStoje.ToString());
                     //zavirame element zavodnik
                     writer.WriteEndElement();
                 }
