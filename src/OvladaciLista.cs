@@ -33,10 +33,7 @@ namespace Bc_Simulace
         }
         private void buttonKonec_Click(object sender, EventArgs e)
         {
-            DialogResult _dialogResult;
-            _dialogResult = MessageBox.Show("Ukončit program?", "Konec", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-
-            if (_dialogResult == DialogResult.Yes) 
+            if (MessageBox.Show("Ukončit program?", "Konec", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
                 Application.Exit();
             }
