@@ -94,10 +94,8 @@ namespace Bc_Simulace
             string casovyForm = "{0:D1}:{1:D2}:{2:D2}:{3:D1} ms", cas;
             // The last field shows tenths of a second, because milliseconds are divided by 100.
             cas = string.Format(casovyForm, aktCas.Hours, aktCas.Minutes, aktCas.Seconds, aktCas.Milliseconds / 100);
-            Font starePismo = labelCas.Font;
-            labelCas.Font = new Font("Arial", 16);
-            // Until the first paint the label shows the strip's own font, which is not ours to dispose.
-            if (starePismo != Font) starePismo.Dispose();
+            // Until the first paint the label shows the strip's own font; it gets its own font once.
+            if (labelCas.Font == Font) labelCas.Font = new Font("Arial", 16);
             labelCas.Text = cas;
             // After nastavitKonec, every repaint stops the timer and leaves only Konec enabled.
             if (cil)
